@@ -9,6 +9,48 @@ namespace I2533CSFD_Net
     /// </summary>
     public class I2533CSFD
     {
+        /// <summary>
+        /// Return code of every call that succeeded.
+        /// </summary>
+        public const int SUCCESS = 0;
+
+        /// <summary>
+        /// Ethernet application flags: bit 0 static IP, bit 4 connection report with search.
+        /// </summary>
+        public const ushort ETH_FLAG_STAIP = 0x01;
+        public const ushort ETH_FLAG_SRDEVICE = 0x10;
+
+        /// <summary>
+        /// Size of the standard ID filter list; the extended list holds MAX_CANFT/2.
+        /// </summary>
+        public const int MAX_CANFT = 128;
+
+        /// <summary>
+        /// Ethernet application mode.
+        /// </summary>
+        public enum CANFD_APP_MODE : ushort
+        {
+            APCI_UDP = 0,
+            TCP_SERVER = 1,
+            TCP_CLIENT = 2
+        }
+
+        /// <summary>
+        /// Largest 11-bit standard CAN ID.
+        /// </summary>
+        public enum SID : uint
+        {
+            MAX = 0x7FF
+        }
+
+        /// <summary>
+        /// Largest 29-bit extended CAN ID.
+        /// </summary>
+        public enum EID : uint
+        {
+            MAX = 0x1FFFFFFF
+        }
+
         //Get DLL version
         [DllImport("I2533CSFD.dll")]
         public static extern UInt32 CANFD_GetDllVersion();

@@ -423,14 +423,26 @@ namespace I_2533CS_FD_Utility
             }
         }
         /// <summary>
-        /// One filter range; since it is a struct, new CANFilterListFrame() sets both IDs to 0, and
-        /// copying a frame copies its values.
+        /// One filter range; new CANFilterListFrame() sets both IDs to 0, and Clone copies the
+        /// values into a new frame, since assigning a frame only copies the reference.
         /// </summary>
-        public struct CANFilterListFrame
+        public class CANFilterListFrame
         {
-            public uint StartID;
-            public uint EndID;
+            public uint CANID_Start;
+            public uint CANID_End;
+            public string str_canid_start;
+            public string str_canid_end;
+
+            public object Clone()
+            {
+                return MemberwiseClone();
+            }
         }
+
+        delegate void SetCANSTDDGVInitializeCallback(byte CANPort);
+        delegate void SetCANEXTDGVInitializeCallback(byte CANPort);
+        delegate void SetCANSTDDGVDataSourceCallback(byte CANPort, Object DataSource);
+        delegate void SetCANEXTDGVDataSourceCallback(byte CANPort, Object DataSource);
 
         /// <summary>
         /// Binds DataSource to the port-1 standard grid, or detaches it with null, then locks every
