@@ -391,7 +391,7 @@ namespace I_2533CS_FD_Utility
                         }
                         else
                         {
-                            string FailedRes = string.Format("Fail to get ETH Alias Name.[CANFD_GetETHMAC, iRet=0x{0:X}]", iRet);
+                            string FailedRes = string.Format("Fail to get ETH Alias Name.[CANFD_GetETHAliasName, iRet=0x{0:X}]", iRet);
                             string ErrorMessage = "Error";
                             MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             IsConnectOK = false;

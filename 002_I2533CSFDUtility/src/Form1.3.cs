@@ -643,8 +643,7 @@ namespace I_2533CS_FD_Utility
 
             if (iRet != 0)
             {
-                // The "0x" prefix is followed by iRet formatted as decimal, not hex.
-                string msg = string.Format("Re-Initialize CAN1 error. iRet=0x{0}", iRet);
+                string msg = string.Format("Re-Initialize CAN1 error. iRet=0x{0:X}", iRet);
                 string msg2 = "Error";
                 MessageBox.Show(msg, msg2, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
