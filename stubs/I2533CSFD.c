@@ -15,9 +15,9 @@
 #define ALIAS_LEN 20
 
 #define OK 0
-#define ERR_NO_DEVICE 1
-#define ERR_NOT_OPEN 2
-#define ERR_PARAM 3
+#define ERR_NO_DEVICE 0x11
+#define ERR_NOT_OPEN 0x12
+#define ERR_PARAM 0x13
 
 typedef struct {
     uint32_t board_id;

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using I2533CSFD_Net;
 using Xunit;
 
 namespace I_2533CS_FD_Utility.Tests
@@ -64,7 +65,7 @@ namespace I_2533CS_FD_Utility.Tests
                 uint[] boardIds = (uint[])typeof(Form1).GetField("CANFD_BID", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ui.Form);
                 boardIds[0] = 0x999;
                 ui.Click("btnConnect");
-                Assert.Equal(new[] { "Fail to open device.[CANFD_OpenDevice, iRet=0x1]" }, ui.Messages);
+                Assert.Equal(new[] { "Fail to open device.[CANFD_OpenDevice, iRet=0x11]" }, ui.Messages);
                 Assert.False(ui.Get<TabControl>("tabControl1").Enabled);
             });
         }
@@ -157,13 +158,18 @@ namespace I_2533CS_FD_Utility.Tests
         }
 
         [Fact]
-        public void ReInitCAN_ReinitializesPort1()
+        public void ReInitCAN_ReinitializesPort1AndReportsAFailureInHex()
         {
             Ui.Run(ui =>
             {
                 ui.Connect(0);
                 ui.Click("btnReInitCAN_P1");
                 Assert.Empty(ui.Messages);
+                ushort deviceId;
+                I2533CSFD.CANFD_OpenDevice(out deviceId, 525, 0x101);
+                I2533CSFD.CANFD_CloseDevice(deviceId);
+                ui.Click("btnReInitCAN_P1");
+                Assert.Equal(new[] { "Re-Initialize CAN1 error. iRet=0x12" }, ui.Messages);
             });
         }
     }

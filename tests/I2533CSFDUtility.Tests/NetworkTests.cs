@@ -29,6 +29,7 @@ namespace I_2533CS_FD_Utility.Tests
             Ui.Run(ui =>
             {
                 ui.Connect(0);
+                string mac = ui.Text("txtMAC");
                 ui.Enter("txtGateway", "192.168.0");
                 ui.Enter("txtMask", "255.0.255.0");
                 ui.Enter("txtMAC", "00:11:22:33:44:55");
@@ -39,7 +40,7 @@ namespace I_2533CS_FD_Utility.Tests
                 ui.Enter("txtTxInterval", "0");
                 Assert.Equal(new[] { "Invalid gateway address", "Invalid subnet mask address", "Invalid MAC address", "Invalid Remote Port number",
                     "Invalid command port number", "Invalid command timeout value", "Invalid transmission interval value" }, ui.Messages);
-                Assert.Equal(new[] { "192.168.0.254", "255.255.0.0", "02-00-00-00-01-01", "10001", "10001", "180", "0" },
+                Assert.Equal(new[] { "192.168.0.254", "255.255.0.0", mac, "10001", "10001", "180", "0" },
                     new[] { ui.Text("txtGateway"), ui.Text("txtMask"), ui.Text("txtMAC"), ui.Text("txtRemotePort"),
                         ui.Text("txtCommPort"), ui.Text("txtCommTimeout"), ui.Text("txtTxInterval") });
             });
@@ -86,7 +87,8 @@ namespace I_2533CS_FD_Utility.Tests
                 ui.Click("btnSetNetwork");
                 ui.Replies.Enqueue(DialogResult.Yes);
                 ui.Click("btnSetDefault");
-                Assert.Equal("Already restore all parameters to default value.\nAll parameters will take effect after reboot.", ui.Messages[2]);
+                Assert.Equal(new[] { "All parameters have been set to the module.", "Are you sure you want to restore all parameters to default values?",
+                    "Already restore all parameters to default value.\nAll parameters will take effect after reboot." }, ui.Messages);
                 ui.Reconnect();
                 Assert.Equal("192.168.255.1", ui.Text("txtIP"));
             });
@@ -102,7 +104,7 @@ namespace I_2533CS_FD_Utility.Tests
                 ui.Click("btnSetNetwork");
                 ui.Replies.Enqueue(DialogResult.No);
                 ui.Click("btnSetDefault");
-                Assert.Equal(2, ui.Messages.Count);
+                Assert.Equal(new[] { "All parameters have been set to the module.", "Are you sure you want to restore all parameters to default values?" }, ui.Messages);
                 ui.Reconnect();
                 Assert.Equal("192.168.10.22", ui.Text("txtIP"));
             });
