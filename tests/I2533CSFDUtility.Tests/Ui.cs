@@ -26,17 +26,15 @@ namespace I_2533CS_FD_Utility.Tests
         /// <summary>Replies for the next dialogs: a DialogResult for a message box, a path for a file dialog.</summary>
         public readonly Queue<object> Replies = new Queue<object>();
 
-        /// <summary>Shows a new Form1 and runs the body against it.</summary>
+        /// <summary>Shows a new Form1 and runs the body against it; OnUiThread disposes it.</summary>
         public static void Run(Action<Ui> body)
         {
             OnUiThread(ui =>
             {
-                using (ui.Form = new Form1())
-                {
-                    ui.Form.Show();
-                    Application.DoEvents();
-                    body(ui);
-                }
+                ui.Form = new Form1();
+                ui.Form.Show();
+                Application.DoEvents();
+                body(ui);
             });
         }
 
