@@ -576,12 +576,16 @@ namespace I_2533CS_FD_Utility
         }
 
         /// <summary>
-        /// Sets the title to "Product vVersion", builds both filter grids, and then applies
-        /// pixel-sized Arial fonts and centred cells to them.
+        /// Applies the language stored in Language_Init of Language.xml, sets the title to
+        /// "Product vVersion", builds both filter grids, and then applies pixel-sized Arial fonts
+        /// and centred cells to them.
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
             System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
+            xmlDoc.XmlResolver = null;
+            xmlDoc.Load(App.app.Path + "Language.xml");
+            ChangeLanguage(xmlDoc.DocumentElement["Language_Init"].InnerText);
 
             this.Text = string.Format("{0} v{1}", AssemblyProduct, AssemblyVersion);
 

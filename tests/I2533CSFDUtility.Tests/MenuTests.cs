@@ -33,13 +33,36 @@ namespace I_2533CS_FD_Utility.Tests
         }
 
         [Fact]
+        public void Language_StoredChoiceIsAppliedAtStart()
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language.xml");
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.Load(path);
+            xmlDoc.DocumentElement["Language_Init"].InnerText = "TC";
+            xmlDoc.Save(path);
+            try
+            {
+                Ui.RunProgram(ui =>
+                {
+                    Assert.Equal(new[] { "重新整理", "網路", "結束" },
+                        new[] { ui.Text("btnRefresh"), ui.Text("tabPage3"), ui.MenuItem("tspExit").Text });
+                    ui.Form.Close();
+                });
+            }
+            finally
+            {
+                xmlDoc.DocumentElement["Language_Init"].InnerText = "EN";
+                xmlDoc.Save(path);
+            }
+        }
+
+        [Fact]
         public void About_ShowsTheAboutBox()
         {
             Ui.Run(ui =>
             {
                 ui.MenuItem("tspAbout").PerformClick();
-                Assert.Single(ui.Messages);
-                Assert.StartsWith("About ", ui.Messages[0]);
+                Assert.Equal(new[] { "About I-2533CS-FD Utility", "I-2533CS-FD Utility", "Version 1.0.0.0" }, ui.Messages);
             });
         }
     }
