@@ -8,10 +8,13 @@ namespace I_2533CS_FD_Utility.Tests
 {
     public class MenuTests
     {
+        /// <summary>The Language.xml beside the program, as App.app.Path finds it.</summary>
+        static readonly string LanguageXml = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language.xml");
+
         static string LanguageInit()
         {
             XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language.xml"));
+            xmlDoc.Load(LanguageXml);
             return xmlDoc.DocumentElement["Language_Init"].InnerText;
         }
 
@@ -35,11 +38,10 @@ namespace I_2533CS_FD_Utility.Tests
         [Fact]
         public void Language_StoredChoiceIsAppliedAtStart()
         {
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language.xml");
             XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.Load(path);
+            xmlDoc.Load(LanguageXml);
             xmlDoc.DocumentElement["Language_Init"].InnerText = "TC";
-            xmlDoc.Save(path);
+            xmlDoc.Save(LanguageXml);
             try
             {
                 Ui.RunProgram(ui =>
@@ -52,7 +54,7 @@ namespace I_2533CS_FD_Utility.Tests
             finally
             {
                 xmlDoc.DocumentElement["Language_Init"].InnerText = "EN";
-                xmlDoc.Save(path);
+                xmlDoc.Save(LanguageXml);
             }
         }
 

@@ -14,7 +14,8 @@ namespace I_2533CS_FD_Utility.Tests
     /// <summary>
     /// Drives a Form1 on its own UI thread, as a user would, within a time bound. A timer on that
     /// thread answers each modal window the clicks open: message boxes (their text goes to
-    /// Messages), the file dialogs and any other dialog (its title and its labels' text go to Messages).
+    /// Messages), the file dialogs and any other dialog (its title and its labels' text go to
+    /// Messages).
     /// </summary>
     internal sealed class Ui
     {
