@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -233,39 +234,42 @@ namespace I_2533CS_FD_Utility
 
                     // Fills the form-level reject flags and list sizes. btnSetRejectRTR_P1_Click
                     // later overwrites the flags from the check boxes.
-                    iRet = I2533CSFD.CANFD_GetCANGlobalFilter(CANFD_DEVID, 1, out CAN1RejectRFS, out CAN1RejectRFE, out CAN1STDFIDListSize, out CAN1EXTFIDListSize);
-                    if (iRet == I2533CSFD.SUCCESS)
+                    if (IsConnectOK)
                     {
-                        if (CAN1RejectRFS == 1)
+                        iRet = I2533CSFD.CANFD_GetCANGlobalFilter(CANFD_DEVID, 1, out CAN1RejectRFS, out CAN1RejectRFE, out CAN1STDFIDListSize, out CAN1EXTFIDListSize);
+                        if (iRet == I2533CSFD.SUCCESS)
                         {
-                            chkRejectSTD_P1.Checked = true;
-                        }
-                        else
-                        {
-                            chkRejectSTD_P1.Checked = false;
-                        }
+                            if (CAN1RejectRFS == 1)
+                            {
+                                chkRejectSTD_P1.Checked = true;
+                            }
+                            else
+                            {
+                                chkRejectSTD_P1.Checked = false;
+                            }
 
-                        if (CAN1RejectRFE == 1)
-                        {
-                            chkRejectEXT_P1.Checked = true;
+                            if (CAN1RejectRFE == 1)
+                            {
+                                chkRejectEXT_P1.Checked = true;
+                            }
+                            else
+                            {
+                                chkRejectEXT_P1.Checked = false;
+                            }
                         }
                         else
                         {
-                            chkRejectEXT_P1.Checked = false;
+                            string FailedRes = string.Format("Fail to get CAN global settings.[CANFD_GetCANGlobalFilter, iRet=0x{0:X}]", iRet);
+                            string ErrorMessage = "Error";
+                            MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            IsConnectOK = false;
                         }
-                    }
-                    else
-                    {
-                        string FailedRes = string.Format("Fail to get CAN global settings.[CANFD_GetCANGlobalFilter, iRet=0x{0:X}]", iRet);
-                        string ErrorMessage = "Error";
-                        MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        IsConnectOK = false;
                     }
 
                     // Ethernet settings and the operation-setting group are available only from
-                    // firmware v2.00 (200) on. DevFWVer stays 0 if the version read failed, which
-                    // skips this block.
-                    if (DevFWVer >= 200)
+                    // firmware v2.00 (200) on, and like the reads above they are skipped after
+                    // any earlier failure.
+                    if (IsConnectOK && (DevFWVer >= 200))
                     {
                         iRet = I2533CSFD.CANFD_GetETHAppMode(CANFD_DEVID, out AppMode, out ETHFlags);
                         if (iRet == I2533CSFD.SUCCESS)
@@ -642,12 +646,19 @@ namespace I_2533CS_FD_Utility
             if (CAN_OP_SET == true)
             {
                 // Reverses the read-side scaling: "500" becomes 500000 and "87.5" becomes 8750.
-                // Convert.ToSingle throws on text that is not a number, and there is no handler
-                // here, so the button stays disabled if that happens.
-                can1_adb_arbi = Convert.ToUInt32(Convert.ToSingle(txtP1Arbitration.Text) * 1000.0);
-                can1_adb_data = Convert.ToUInt32(Convert.ToSingle(txtP1DataPhase.Text) * 1000.0);
-                can1_adb_sp_arbi = Convert.ToUInt16(Convert.ToSingle(txtP1ArbitrationSP.Text) * 100.0);
-                can1_adb_sp_data = Convert.ToUInt16(Convert.ToSingle(txtP1DataPhaseSP.Text) * 100.0);
+                // Text that is not a number, or that is negative or too large to convert, sets the
+                // arbitration rate to 0, which the range check below rejects.
+                try
+                {
+                    can1_adb_arbi = Convert.ToUInt32(Convert.ToSingle(txtP1Arbitration.Text) * 1000.0);
+                    can1_adb_data = Convert.ToUInt32(Convert.ToSingle(txtP1DataPhase.Text) * 1000.0);
+                    can1_adb_sp_arbi = Convert.ToUInt16(Convert.ToSingle(txtP1ArbitrationSP.Text) * 100.0);
+                    can1_adb_sp_data = Convert.ToUInt16(Convert.ToSingle(txtP1DataPhaseSP.Text) * 100.0);
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                {
+                    can1_adb_arbi = 0;
+                }
                 // Arbitration must be above 5000 and at most 2000000, the data phase above 100000
                 // and at most 12000000, both in device units. Both sample points must be in 1 to
                 // 10000, that is up to 100.00%. If any value is out of range, nothing is sent.
@@ -745,17 +756,22 @@ namespace I_2533CS_FD_Utility
         /// <summary>
         /// On leaving the start box, a start above the 11-bit maximum is clamped to 7FF. A start
         /// that is greater than the end pushes the end to 7FF, so start never ends up above end.
-        /// Convert.ToUInt32 throws if either box is empty or not hex.
+        /// When either box is empty or not hex, both are left as they are for the add button to
+        /// report.
         /// </summary>
         private void txtStartSTDID_P1_Leave(object sender, EventArgs e)
         {
-            uint nstart = Convert.ToUInt32(txtStartSTDID_P1.Text, 16);
-            uint nend = Convert.ToUInt32(txtEndSTDID_P1.Text, 16);
+            uint nstart, nend;
+            if (!UInt32.TryParse(txtStartSTDID_P1.Text, NumberStyles.HexNumber, null, out nstart) ||
+                !UInt32.TryParse(txtEndSTDID_P1.Text, NumberStyles.HexNumber, null, out nend))
+            {
+                return;
+            }
             if(nstart > (uint)I2533CSFD.SID.MAX)
             {
                 txtStartSTDID_P1.Text = "7FF";
             }
-            else if(nstart >nend)
+            if(nstart >nend)
             {               
                 txtEndSTDID_P1.Text = "7FF";
             }
@@ -769,13 +785,17 @@ namespace I_2533CS_FD_Utility
         /// </summary>
         private void txtEndSTDID_P1_Leave(object sender, EventArgs e)
         {
-            uint nstart = Convert.ToUInt32(txtStartSTDID_P1.Text, 16);
-            uint nend = Convert.ToUInt32(txtEndSTDID_P1.Text, 16);
+            uint nstart, nend;
+            if (!UInt32.TryParse(txtStartSTDID_P1.Text, NumberStyles.HexNumber, null, out nstart) ||
+                !UInt32.TryParse(txtEndSTDID_P1.Text, NumberStyles.HexNumber, null, out nend))
+            {
+                return;
+            }
             if (nend > (uint)I2533CSFD.SID.MAX)
             {
                 txtEndSTDID_P1.Text = "7FF";
             }
-            else if (nstart > nend)
+            if (nstart > nend)
             {
                 txtStartSTDID_P1.Text = "000";
             }
@@ -799,13 +819,17 @@ namespace I_2533CS_FD_Utility
         /// </summary>
         private void txtStartEXTID_P1_Leave(object sender, EventArgs e)
         {
-            uint nstart = Convert.ToUInt32(txtStartEXTID_P1.Text, 16);
-            uint nend = Convert.ToUInt32(txtEndEXTID_P1.Text, 16);
+            uint nstart, nend;
+            if (!UInt32.TryParse(txtStartEXTID_P1.Text, NumberStyles.HexNumber, null, out nstart) ||
+                !UInt32.TryParse(txtEndEXTID_P1.Text, NumberStyles.HexNumber, null, out nend))
+            {
+                return;
+            }
             if (nstart > (uint)I2533CSFD.EID.MAX)
             {
                 txtStartEXTID_P1.Text = "1FFFFFFF";
             }
-            else if (nstart > nend)
+            if (nstart > nend)
             {
                 txtEndEXTID_P1.Text = "1FFFFFFF";
             }
@@ -818,13 +842,17 @@ namespace I_2533CS_FD_Utility
         /// </summary>
         private void txtEndEXTID_P1_Leave(object sender, EventArgs e)
         {
-            uint nstart = Convert.ToUInt32(txtStartEXTID_P1.Text, 16);
-            uint nend = Convert.ToUInt32(txtEndEXTID_P1.Text, 16);
+            uint nstart, nend;
+            if (!UInt32.TryParse(txtStartEXTID_P1.Text, NumberStyles.HexNumber, null, out nstart) ||
+                !UInt32.TryParse(txtEndEXTID_P1.Text, NumberStyles.HexNumber, null, out nend))
+            {
+                return;
+            }
             if (nend > (uint)I2533CSFD.EID.MAX)
             {
                 txtEndEXTID_P1.Text = "1FFFFFFF";
             }
-            else if (nstart > nend)
+            if (nstart > nend)
             {
                 txtStartEXTID_P1.Text = "00000000";
             }
@@ -845,8 +873,12 @@ namespace I_2533CS_FD_Utility
             CANFilterListFrame addstdid = new CANFilterListFrame();
             if (CAN1STDDGV_RowNo < I2533CSFD.MAX_CANFT)
             {
-                 nstart = Convert.ToUInt32(txtStartSTDID_P1.Text, 16);
-                 nend = Convert.ToUInt32(txtEndSTDID_P1.Text, 16);
+                 if (!UInt32.TryParse(txtStartSTDID_P1.Text, NumberStyles.HexNumber, null, out nstart) ||
+                     !UInt32.TryParse(txtEndSTDID_P1.Text, NumberStyles.HexNumber, null, out nend))
+                 {
+                     MessageBox.Show("Invalid CAN ID", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     return;
+                 }
                  IsRowDup = false;
                  // Only the first CAN1STDDGV_RowNo frames are live. Entries beyond that are blank
                  // frames from the connect step.
@@ -860,8 +892,8 @@ namespace I_2533CS_FD_Utility
                  }
                  if (IsRowDup == false)
                  {
-                     addstdid.CANID_Start = Convert.ToUInt32(txtStartSTDID_P1.Text, 16);
-                     addstdid.CANID_End = Convert.ToUInt32(txtEndSTDID_P1.Text, 16);
+                     addstdid.CANID_Start = nstart;
+                     addstdid.CANID_End = nend;
                      addstdid.str_canid_start = txtStartSTDID_P1.Text;
                      addstdid.str_canid_end = txtEndSTDID_P1.Text;
 

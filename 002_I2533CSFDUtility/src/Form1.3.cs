@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using I2533CSFD_Net;
@@ -27,10 +28,14 @@ namespace I_2533CS_FD_Utility
             }
             else
             {
-                // Both text boxes are parsed as hexadecimal. Empty or non-hex text throws here,
-                // and this handler does not catch it.
-                canid_start = Convert.ToUInt32(txtStartEXTID_P1.Text, 16);
-                canid_stop = Convert.ToUInt32(txtEndEXTID_P1.Text, 16);
+                // Both text boxes are parsed as hexadecimal. Empty or non-hex text shows an error
+                // and adds nothing.
+                if (!UInt32.TryParse(txtStartEXTID_P1.Text, NumberStyles.HexNumber, null, out canid_start) ||
+                    !UInt32.TryParse(txtEndEXTID_P1.Text, NumberStyles.HexNumber, null, out canid_stop))
+                {
+                    MessageBox.Show("Invalid CAN ID", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 isExist = false;
                 j = 0;
                 for (int i = 0; i < CAN1EXTDGV_RowNo; i++)
@@ -47,8 +52,8 @@ namespace I_2533CS_FD_Utility
                 if (isExist == false)
                 {
                     // StartCANID
-                    newStdCanId.CANID_Start = Convert.ToUInt32(txtStartEXTID_P1.Text, 16);
-                    newStdCanId.CANID_End = Convert.ToUInt32(txtEndEXTID_P1.Text, 16);
+                    newStdCanId.CANID_Start = canid_start;
+                    newStdCanId.CANID_End = canid_stop;
                     newStdCanId.str_canid_start = txtStartEXTID_P1.Text;
                     newStdCanId.str_canid_end = txtEndEXTID_P1.Text;
 
@@ -617,6 +622,7 @@ namespace I_2533CS_FD_Utility
             frmAboutBox = new AboutBox();
             frmAboutBox.Owner = this;
             frmAboutBox.ShowDialog();
+            frmAboutBox.Dispose();
         }
 
         private void tspLanguage_EN_MouseUp(object sender, MouseEventArgs e)
@@ -759,11 +765,11 @@ namespace I_2533CS_FD_Utility
 
         private void txtRemotePort_Leave(object sender, EventArgs e)
         {
-            // Empty text throws a FormatException here, which this handler does not catch. The key
-            // filter blocks non-digits but cannot prevent an empty field.
-            UInt32 v = Convert.ToUInt32(txtRemotePort.Text);
+            // The key filter blocks non-digits but cannot prevent an empty field, so text that
+            // can't be read as a number is rejected like an out-of-range one.
+            UInt32 v;
             // A valid port is 1 to 65535. Zero is rejected.
-            if ((v < 1) || (v > 65535))
+            if (!UInt32.TryParse(txtRemotePort.Text, out v) || (v < 1) || (v > 65535))
             {
                 string msg = string.Format("Invalid Remote Port number");
                 string msg2 = "Error";
@@ -774,8 +780,8 @@ namespace I_2533CS_FD_Utility
 
         private void txtCommPort_Leave(object sender, EventArgs e)
         {
-            UInt32 v = Convert.ToUInt32(txtCommPort.Text);
-            if ((v < 1) || (v > 65535))
+            UInt32 v;
+            if (!UInt32.TryParse(txtCommPort.Text, out v) || (v < 1) || (v > 65535))
             {
                 string msg = string.Format("Invalid command port number");
                 string msg2 = "Error";
@@ -786,8 +792,8 @@ namespace I_2533CS_FD_Utility
 
         private void txtCommTimeout_Leave(object sender, EventArgs e)
         {
-            UInt32 v = Convert.ToUInt32(txtCommTimeout.Text);
-            if ((v < 1) || (v > 65535))
+            UInt32 v;
+            if (!UInt32.TryParse(txtCommTimeout.Text, out v) || (v < 1) || (v > 65535))
             {
                 string msg = string.Format("Invalid command timeout value");
                 string msg2 = "Error";
@@ -798,9 +804,10 @@ namespace I_2533CS_FD_Utility
 
         private void txtTxInterval_Leave(object sender, EventArgs e)
         {
-            UInt32 v = Convert.ToUInt32(txtTxInterval.Text);
-            // Zero is allowed for the interval. Only values above 65535 are rejected.
-            if (v > 65535)
+            UInt32 v;
+            // Zero is allowed for the interval. Only unreadable text and values above 65535 are
+            // rejected.
+            if (!UInt32.TryParse(txtTxInterval.Text, out v) || (v > 65535))
             {
                 string msg = string.Format("Invalid transmission interval value");
                 string msg2 = "Error";

@@ -1,5 +1,7 @@
 using System;
+using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using I2533CSFD_Net;
@@ -30,6 +32,27 @@ namespace I_2533CS_FD_Utility
             // 禁用更改按钮
             // Disable apply button
             btnSetNetwork.Enabled = false;
+
+            // 检查输入
+            // Check the typed values first, so that a value that can't be sent stops the apply
+            // before anything is written to the module.
+            if (bOK == true)
+            {
+                IPAddress ipValue;
+                UInt16 u16Value;
+
+                if (!IPAddress.TryParse(txtIP.Text, out ipValue) || !IPAddress.TryParse(txtGateway.Text, out ipValue) ||
+                    !IPAddress.TryParse(txtMask.Text, out ipValue) || !IPAddress.TryParse(txtRemoteIP.Text, out ipValue) ||
+                    !Regex.IsMatch(txtMAC.Text, "^([A-Fa-f0-9]{2})(-([A-Fa-f0-9]{2})){5}$") ||
+                    !UInt16.TryParse(txtRemotePort.Text, out u16Value) || !UInt16.TryParse(txtCommPort.Text, out u16Value) ||
+                    !UInt16.TryParse(txtCommTimeout.Text, out u16Value) || !UInt16.TryParse(txtTxInterval.Text, out u16Value))
+                {
+                    String iErrMsg = String.Format("Invalid network parameter. Nothing has been set to the module.");
+                    String iCaption = "Error";
+                    MessageBox.Show(iErrMsg, iCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    bOK = false;
+                }
+            }
 
             // 设置应用工作模式和选项
             // Set app mode & option
@@ -122,8 +145,8 @@ namespace I_2533CS_FD_Utility
 
                 byte[] macAddress = HexStringToByteArray(txtMAC.Text);
                 // Bytes 0-2 pack little-endian into the high word, so "00-14-97-0F-1B-2C" gives
-                // 0x0F9700 here and 0x2C1B0F below; macAddress must hold at least six bytes or
-                // indexing throws before anything is sent.
+                // 0x0F9700 here and 0x2C1B0F below; the check at the top makes sure that
+                // macAddress holds six bytes.
                 u32EthMacH = (UInt32)(macAddress[0] + (macAddress[1] << 8) + (macAddress[2] << 16));    // 前3字节表格厂家
                 // Only bytes 3-5 are used; any bytes past the sixth in the text are ignored.
                 u32EthMacL = (UInt32)(macAddress[3] + (macAddress[4] << 8) + (macAddress[5] << 16) );   // 后3字节表示每一个模块的编号 
@@ -167,8 +190,7 @@ namespace I_2533CS_FD_Utility
 
                 u32EthRIP = ConvertIpToUInt32(txtRemoteIP.Text);
 
-                // Convert.ToUInt16 throws on empty, non-numeric or out-of-range text such as
-                // "70000"; that exception is not caught here, so the apply button stays disabled.
+                // The check at the top makes sure that the text is a whole number from 0 to 65535.
                 u16EthRPort = Convert.ToUInt16(txtRemotePort.Text);
 
                 iRet = I2533CSFD.CANFD_SetETHRIPPort(CANFD_DEVID, u32EthRIP, u16EthRPort);

@@ -628,7 +628,7 @@ namespace I_2533CS_FD_Utility
 
         /// <summary>
         /// Rescans for modules and fills the combo box. Refresh is disabled while the scan runs,
-        /// and Connect is enabled only when at least one device was reported.
+        /// and Connect is enabled only when at least one I-2533CS-FD was listed.
         /// </summary>
         private void btnRefresh_Click(object sender, EventArgs e)
         {
@@ -662,7 +662,7 @@ namespace I_2533CS_FD_Utility
                         break;
                 }
             }
-            if (CANFD_COUNT > 0)
+            if (this.cboModuleName.Items.Count > 0)
             {
                 // Selecting the first entry fills the combo so that the user can connect straight
                 // away.

@@ -43,6 +43,9 @@ namespace I_2533CS_FD_Utility.Tests
                 Assert.Equal("005", ui.Text("txtStartSTDID_P1"));
                 ui.Enter("txtEndSTDID_P1", "FFF");
                 Assert.Equal("7FF", ui.Text("txtEndSTDID_P1"));
+                Assert.True(ui.Accepts("txtStartSTDID_P1", ','));
+                ui.Enter("txtStartSTDID_P1", "1,2");
+                Assert.Equal("1,2", ui.Text("txtStartSTDID_P1"));
             });
         }
 
@@ -89,6 +92,20 @@ namespace I_2533CS_FD_Utility.Tests
                 AddEXT(ui, "10000000", "1FFFFFFF");
                 AddEXT(ui, "00000100", "00000200");
                 Assert.Equal(new[] { "0 00000100 00000200", "1 10000000 1FFFFFFF" }, ui.Rows("dgvEXTCANID_P1"));
+            });
+        }
+
+        [Fact]
+        public void AddRange_WithTextThatIsNotHex_ShowsAnErrorAndAddsNothing()
+        {
+            Ui.Run(ui =>
+            {
+                ui.Connect(0);
+                AddSTD(ui, "1,2", "7FF");
+                AddEXT(ui, "", "1FFFFFFF");
+                Assert.Equal(new[] { "Invalid CAN ID", "Invalid CAN ID" }, ui.Messages);
+                Assert.Empty(ui.Rows("dgvSTDCANID_P1"));
+                Assert.Empty(ui.Rows("dgvEXTCANID_P1"));
             });
         }
 

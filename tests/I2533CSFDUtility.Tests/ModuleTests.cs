@@ -116,7 +116,10 @@ namespace I_2533CS_FD_Utility.Tests
                 string arbitration = ui.Text("txtP1Arbitration");
                 ui.Get<TextBox>("txtP1Arbitration").Text = "2001";
                 ui.Click("btnSetCANPort");
-                Assert.Equal(new[] { "Port1 arbitration or data phase baudrate error." }, ui.Messages);
+                ui.Get<TextBox>("txtP1DataPhase").Text = "";
+                ui.Click("btnSetCANPort");
+                Assert.Equal(new[] { "Port1 arbitration or data phase baudrate error.", "Port1 arbitration or data phase baudrate error." }, ui.Messages);
+                Assert.True(ui.Get<Button>("btnSetCANPort").Enabled);
                 ui.Reconnect();
                 Assert.Equal(arbitration, ui.Text("txtP1Arbitration"));
             });

@@ -34,12 +34,18 @@ namespace I_2533CS_FD_Utility.Tests
                 ui.Enter("txtMask", "255.0.255.0");
                 ui.Enter("txtMAC", "00:11:22:33:44:55");
                 ui.Enter("txtRemotePort", "0");
+                ui.Enter("txtRemotePort", "");
                 ui.Enter("txtCommPort", "65536");
+                ui.Enter("txtCommPort", "99999999999");
                 ui.Enter("txtCommTimeout", "0");
+                ui.Enter("txtCommTimeout", "");
                 ui.Enter("txtTxInterval", "70000");
+                ui.Enter("txtTxInterval", "");
                 ui.Enter("txtTxInterval", "0");
-                Assert.Equal(new[] { "Invalid gateway address", "Invalid subnet mask address", "Invalid MAC address", "Invalid Remote Port number",
-                    "Invalid command port number", "Invalid command timeout value", "Invalid transmission interval value" }, ui.Messages);
+                Assert.Equal(new[] { "Invalid gateway address", "Invalid subnet mask address", "Invalid MAC address",
+                    "Invalid Remote Port number", "Invalid Remote Port number", "Invalid command port number", "Invalid command port number",
+                    "Invalid command timeout value", "Invalid command timeout value",
+                    "Invalid transmission interval value", "Invalid transmission interval value" }, ui.Messages);
                 Assert.Equal(new[] { "192.168.0.254", "255.255.0.0", mac, "10001", "10001", "180", "0" },
                     new[] { ui.Text("txtGateway"), ui.Text("txtMask"), ui.Text("txtMAC"), ui.Text("txtRemotePort"),
                         ui.Text("txtCommPort"), ui.Text("txtCommTimeout"), ui.Text("txtTxInterval") });
@@ -74,6 +80,27 @@ namespace I_2533CS_FD_Utility.Tests
                     "192.168.10.30", "502", "10002", "90", "5" },
                     new[] { ui.Text("txtIP"), ui.Text("txtGateway"), ui.Text("txtMask"), ui.Text("txtMAC"), ui.Text("txtAliasName").TrimEnd('\0'),
                         ui.Text("txtRemoteIP"), ui.Text("txtRemotePort"), ui.Text("txtCommPort"), ui.Text("txtCommTimeout"), ui.Text("txtTxInterval") });
+            });
+        }
+
+        [Fact]
+        public void ApplyNetworkSettings_WithAValueThatCantBeSent_SendsNothing()
+        {
+            Ui.Run(ui =>
+            {
+                ui.Connect(0);
+                string ip = ui.Text("txtIP");
+                ui.Get<TextBox>("txtIP").Text = "192.168.10.23";
+                ui.Get<TextBox>("txtTxInterval").Text = "";
+                ui.Click("btnSetNetwork");
+                ui.Get<TextBox>("txtTxInterval").Text = "10";
+                ui.Get<TextBox>("txtMAC").Text = "02-14";
+                ui.Click("btnSetNetwork");
+                Assert.Equal(new[] { "Invalid network parameter. Nothing has been set to the module.",
+                    "Invalid network parameter. Nothing has been set to the module." }, ui.Messages);
+                Assert.True(ui.Get<Button>("btnSetNetwork").Enabled);
+                ui.Reconnect();
+                Assert.Equal(ip, ui.Text("txtIP"));
             });
         }
 
