@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -762,8 +761,7 @@ namespace I_2533CS_FD_Utility
         private void txtStartSTDID_P1_Leave(object sender, EventArgs e)
         {
             uint nstart, nend;
-            if (!UInt32.TryParse(txtStartSTDID_P1.Text, NumberStyles.HexNumber, null, out nstart) ||
-                !UInt32.TryParse(txtEndSTDID_P1.Text, NumberStyles.HexNumber, null, out nend))
+            if (!TryReadIDRange(txtStartSTDID_P1, txtEndSTDID_P1, out nstart, out nend))
             {
                 return;
             }
@@ -786,8 +784,7 @@ namespace I_2533CS_FD_Utility
         private void txtEndSTDID_P1_Leave(object sender, EventArgs e)
         {
             uint nstart, nend;
-            if (!UInt32.TryParse(txtStartSTDID_P1.Text, NumberStyles.HexNumber, null, out nstart) ||
-                !UInt32.TryParse(txtEndSTDID_P1.Text, NumberStyles.HexNumber, null, out nend))
+            if (!TryReadIDRange(txtStartSTDID_P1, txtEndSTDID_P1, out nstart, out nend))
             {
                 return;
             }
@@ -820,8 +817,7 @@ namespace I_2533CS_FD_Utility
         private void txtStartEXTID_P1_Leave(object sender, EventArgs e)
         {
             uint nstart, nend;
-            if (!UInt32.TryParse(txtStartEXTID_P1.Text, NumberStyles.HexNumber, null, out nstart) ||
-                !UInt32.TryParse(txtEndEXTID_P1.Text, NumberStyles.HexNumber, null, out nend))
+            if (!TryReadIDRange(txtStartEXTID_P1, txtEndEXTID_P1, out nstart, out nend))
             {
                 return;
             }
@@ -843,8 +839,7 @@ namespace I_2533CS_FD_Utility
         private void txtEndEXTID_P1_Leave(object sender, EventArgs e)
         {
             uint nstart, nend;
-            if (!UInt32.TryParse(txtStartEXTID_P1.Text, NumberStyles.HexNumber, null, out nstart) ||
-                !UInt32.TryParse(txtEndEXTID_P1.Text, NumberStyles.HexNumber, null, out nend))
+            if (!TryReadIDRange(txtStartEXTID_P1, txtEndEXTID_P1, out nstart, out nend))
             {
                 return;
             }
@@ -873,8 +868,7 @@ namespace I_2533CS_FD_Utility
             CANFilterListFrame addstdid = new CANFilterListFrame();
             if (CAN1STDDGV_RowNo < I2533CSFD.MAX_CANFT)
             {
-                 if (!UInt32.TryParse(txtStartSTDID_P1.Text, NumberStyles.HexNumber, null, out nstart) ||
-                     !UInt32.TryParse(txtEndSTDID_P1.Text, NumberStyles.HexNumber, null, out nend))
+                 if (!TryReadIDRange(txtStartSTDID_P1, txtEndSTDID_P1, out nstart, out nend))
                  {
                      MessageBox.Show("Invalid CAN ID", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                      return;

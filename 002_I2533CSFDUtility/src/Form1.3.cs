@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using I2533CSFD_Net;
@@ -30,8 +29,7 @@ namespace I_2533CS_FD_Utility
             {
                 // Both text boxes are parsed as hexadecimal. Empty or non-hex text shows an error
                 // and adds nothing.
-                if (!UInt32.TryParse(txtStartEXTID_P1.Text, NumberStyles.HexNumber, null, out canid_start) ||
-                    !UInt32.TryParse(txtEndEXTID_P1.Text, NumberStyles.HexNumber, null, out canid_stop))
+                if (!TryReadIDRange(txtStartEXTID_P1, txtEndEXTID_P1, out canid_start, out canid_stop))
                 {
                     MessageBox.Show("Invalid CAN ID", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -727,7 +725,7 @@ namespace I_2533CS_FD_Utility
 
             // The pattern allows exactly six hex pairs separated by '-', for example
             // "00-0D-E0-12-34-56". Colons are rejected.
-            strPattern = "^([A-Fa-f0-9]{2})(-([A-Fa-f0-9]{2})){5}$";
+            strPattern = MACPattern;
             rex = new Regex(strPattern);
             flag = rex.IsMatch(strInputMAC);
             if (flag == false)

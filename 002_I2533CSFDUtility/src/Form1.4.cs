@@ -43,7 +43,7 @@ namespace I_2533CS_FD_Utility
 
                 if (!IPAddress.TryParse(txtIP.Text, out ipValue) || !IPAddress.TryParse(txtGateway.Text, out ipValue) ||
                     !IPAddress.TryParse(txtMask.Text, out ipValue) || !IPAddress.TryParse(txtRemoteIP.Text, out ipValue) ||
-                    !Regex.IsMatch(txtMAC.Text, "^([A-Fa-f0-9]{2})(-([A-Fa-f0-9]{2})){5}$") ||
+                    !Regex.IsMatch(txtMAC.Text, MACPattern) ||
                     !UInt16.TryParse(txtRemotePort.Text, out u16Value) || !UInt16.TryParse(txtCommPort.Text, out u16Value) ||
                     !UInt16.TryParse(txtCommTimeout.Text, out u16Value) || !UInt16.TryParse(txtTxInterval.Text, out u16Value))
                 {

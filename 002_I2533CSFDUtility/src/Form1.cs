@@ -13,6 +13,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -103,6 +104,8 @@ namespace I_2533CS_FD_Utility
         /// </summary>
         byte[] byDefaultMAC = { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
         string strDefaultMAC = "FF-FF-FF-FF-FF-FF";
+        /// <summary>Six hex pairs separated by '-', the only MAC form that the MAC box and the apply accept.</summary>
+        const string MACPattern = "^([A-Fa-f0-9]{2})(-([A-Fa-f0-9]{2})){5}$";
 
         public Form1()
         {
@@ -181,6 +184,16 @@ namespace I_2533CS_FD_Utility
             var hexArray = hexString.Split('-').Select(p => p.Trim()).ToArray();
             // 转换为 byte 数组
             return hexArray.Select(hex => Convert.ToByte(hex, 16)).ToArray();
+        }
+
+        /// <summary>
+        /// Reads a start and an end CAN ID box as hex; false when either is empty or not hex.
+        /// </summary>
+        static bool TryReadIDRange(TextBox start, TextBox end, out uint nstart, out uint nend)
+        {
+            nend = 0;
+            return UInt32.TryParse(start.Text, NumberStyles.HexNumber, null, out nstart) &&
+                UInt32.TryParse(end.Text, NumberStyles.HexNumber, null, out nend);
         }
 
         /// <summary>
