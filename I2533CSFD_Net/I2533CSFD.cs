@@ -65,7 +65,7 @@ namespace I2533CSFD_Net
 
         //Open device
         [DllImport("I2533CSFD.dll")]
-        public static extern int CANFD_OpenDevice(out UInt16 o_wDevice_id, UInt16 i_wpid, UInt32 i_wbid);
+        public static extern int CANFD_OpenDevice(out UInt16 o_wDevice_id, UInt16 i_wPID, UInt32 i_dwBID);
 
         //Close device
         [DllImport("I2533CSFD.dll")]

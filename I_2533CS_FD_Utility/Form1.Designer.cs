@@ -214,7 +214,7 @@ namespace I_2533CS_FD_Utility
             this.tspAbout.Name = "tspAbout";
             this.tspAbout.Size = new System.Drawing.Size(180, 22);
             this.tspAbout.Text = "About";
-            this.tspAbout.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
+            this.tspAbout.Click += new System.EventHandler(this.tspAbout_Click);
             // 
             // grpModuleName
             // 

@@ -17,7 +17,7 @@ namespace I_2533CS_FD_Utility
             uint canid_start, canid_stop;
             uint j;
             bool isExist;
-            CANFilterListFrame newStdCanId = new CANFilterListFrame();
+            CANFilterListFrame newExtCanId = new CANFilterListFrame();
 
             // The extended list holds at most 64 entries, the same size as the arrays sent to the
             // device.
@@ -50,13 +50,13 @@ namespace I_2533CS_FD_Utility
                 if (isExist == false)
                 {
                     // StartCANID
-                    newStdCanId.CANID_Start = canid_start;
-                    newStdCanId.CANID_End = canid_stop;
-                    newStdCanId.str_canid_start = txtStartEXTID_P1.Text;
-                    newStdCanId.str_canid_end = txtEndEXTID_P1.Text;
+                    newExtCanId.CANID_Start = canid_start;
+                    newExtCanId.CANID_End = canid_stop;
+                    newExtCanId.str_canid_start = txtStartEXTID_P1.Text;
+                    newExtCanId.str_canid_end = txtEndEXTID_P1.Text;
 
-                    DataTable_CAN1EXTDGV.Rows.Add(new object[] { newStdCanId.str_canid_start, newStdCanId.str_canid_end, newStdCanId.CANID_Start, 
-                            newStdCanId.CANID_End });
+                    DataTable_CAN1EXTDGV.Rows.Add(new object[] { newExtCanId.str_canid_start, newExtCanId.str_canid_end, newExtCanId.CANID_Start, 
+                            newExtCanId.CANID_End });
                     CAN1EXTDGV_RowNo++;
 
                     // Sort by the numeric start ID column, not the hex text column, then rebuild
@@ -615,7 +615,7 @@ namespace I_2533CS_FD_Utility
             this.Dispose();
         }
 
-        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+        private void tspAbout_Click(object sender, EventArgs e)
         {
             frmAboutBox = new AboutBox();
             frmAboutBox.Owner = this;

@@ -46,7 +46,7 @@ namespace I_2533CS_FD_Utility
                 uint BID = CANFD_BID[SelectedDevice];
 
                 ushort module_opmode;
-                ushort bootloader_opmode;
+                ushort module_isomode;
 
                 uint can_adb_arbi = 0;
                 uint can_adb_data = 0;
@@ -56,7 +56,7 @@ namespace I_2533CS_FD_Utility
                 bool IsConnectOK = false;
                 ushort DevFWVer = 0;
 
-                byte dip_sw1, dip_sw2, dip_baudrate, dip_moduleid, dip_ethip;
+                byte dip_arbitration, dip_dataphase, dip_useswsetting, dip_groupid, dip_initpin;
 
                 ushort AppMode;
                 ushort ETHFlags;
@@ -68,7 +68,7 @@ namespace I_2533CS_FD_Utility
                 byte[] din_ip_addr;
                 IPAddress tx_ip_net;
 
-                byte[] aMAC = new byte[20];
+                byte[] aAliasName = new byte[20];
 
                 uint iRIP;
                 ushort iRPORT;
@@ -112,7 +112,7 @@ namespace I_2533CS_FD_Utility
                     {
                         // Port 1 is queried. Each output is treated as a flag where 1 ticks the
                         // box and any other value clears it.
-                        iRet = I2533CSFD.CANFD_GetCANOPMode(CANFD_DEVID, 1, out module_opmode, out bootloader_opmode);
+                        iRet = I2533CSFD.CANFD_GetCANOPMode(CANFD_DEVID, 1, out module_opmode, out module_isomode);
                         if (iRet == I2533CSFD.SUCCESS)
                         {
                             if (module_opmode == 1)
@@ -124,7 +124,7 @@ namespace I_2533CS_FD_Utility
                                 chkP1CANMode.Checked = false;
                             }
 
-                            if (bootloader_opmode == 1)
+                            if (module_isomode == 1)
                             {
                                 chkP1NonISO.Checked = true;
                             }
@@ -168,14 +168,14 @@ namespace I_2533CS_FD_Utility
 
                     if (IsConnectOK)
                     {
-                        iRet = I2533CSFD.CANFD_GetDipSwStatus(CANFD_DEVID, out dip_sw1, out dip_sw2, out dip_baudrate, out dip_moduleid, out dip_ethip);
+                        iRet = I2533CSFD.CANFD_GetDipSwStatus(CANFD_DEVID, out dip_arbitration, out dip_dataphase, out dip_useswsetting, out dip_groupid, out dip_initpin);
                         if (iRet == I2533CSFD.SUCCESS)
                         {
                             // A value of 1 means the rate comes from the utility settings, so the
                             // rates just read are shown. Any other value means the DIP switches
                             // set the rate, and their codes are mapped through the two tables
                             // below.
-                            if (dip_baudrate == 1)
+                            if (dip_useswsetting == 1)
                             {
                                 txtCurrCANBaudrate.Text = "by Utility";
                                 // Reuses the rates from the A/D read above. If that read did not
@@ -187,10 +187,9 @@ namespace I_2533CS_FD_Utility
                             else
                             {
                                 txtCurrCANBaudrate.Text = "by dip switch";
-                                byte bSetBaudrate = dip_sw1;
                                 // Switch codes 0 to 7 map to the arbitration rates listed. Any
                                 // other code shows "N/A".
-                                switch(bSetBaudrate)
+                                switch(dip_arbitration)
                                 {
                                     case 0x00: txtCurrArbitration_P1.Text = "10"; break;
                                     case 0x01: txtCurrArbitration_P1.Text = "20"; break;
@@ -203,10 +202,9 @@ namespace I_2533CS_FD_Utility
                                     default: txtCurrArbitration_P1.Text = "N/A"; break;
                                 }                            
 
-                                bSetBaudrate = dip_sw2;
                                 // The data-phase switch has its own table, from 100 to 3000.
                                 // Unknown codes show "N/A".
-                                switch (bSetBaudrate)
+                                switch (dip_dataphase)
                                 {
                                     case 0x00: txtCurrDataPhase_P1.Text = "100"; break;
                                     case 0x01: txtCurrDataPhase_P1.Text = "125"; break;
@@ -220,7 +218,7 @@ namespace I_2533CS_FD_Utility
                                 }
                             }
 
-                            txtGroupID.Text = string.Format("{0}", dip_moduleid);
+                            txtGroupID.Text = string.Format("{0}", dip_groupid);
                         }
                         else
                         {
@@ -385,12 +383,10 @@ namespace I_2533CS_FD_Utility
                             IsConnectOK = false;
                         }
 
-                        // The alias name is read into the 20-byte buffer aMAC, despite the name.
-                        iRet = I2533CSFD.CANFD_GetETHAliasName(CANFD_DEVID, aMAC);
+                        iRet = I2533CSFD.CANFD_GetETHAliasName(CANFD_DEVID, aAliasName);
                         if (iRet == I2533CSFD.SUCCESS)
                         {
-                            String strName = ByteArrayToString(aMAC);
-                            txtAliasName.Text = strName;
+                            txtAliasName.Text = ByteArrayToString(aAliasName);
                         }
                         else
                         {
