@@ -169,7 +169,7 @@ namespace I_2533CS_FD_Utility
                             dgvSTDCANID_P1.Rows.Add(new object[] { i, CAN1STDFrame[i].str_canid_start, CAN1STDFrame[i].str_canid_end });
                         }
 
-                        CAN1STDDGV_RowNo = (uint)fidSize;
+                        CAN1STDDGV_RowNo = fidSize;
                     }
                     else
                     {
@@ -209,7 +209,7 @@ namespace I_2533CS_FD_Utility
                             dgvEXTCANID_P1.Rows.Add(new object[] { i, CAN1EXTFrame[i].str_canid_start, CAN1EXTFrame[i].str_canid_end });
                         }
 
-                        CAN1EXTDGV_RowNo = (uint)fidSize;
+                        CAN1EXTDGV_RowNo = fidSize;
                     }
                     else
                     {
@@ -648,8 +648,7 @@ namespace I_2533CS_FD_Utility
             if (iRet != 0)
             {
                 string msg = string.Format("Re-Initialize CAN1 error. iRet=0x{0:X}", iRet);
-                string msg2 = "Error";
-                MessageBox.Show(msg, msg2, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -686,8 +685,7 @@ namespace I_2533CS_FD_Utility
             if (!IsValidIPAddress(txtIP.Text))
             {
                 string msg = string.Format("Invalid ip address");
-                string msg2 = "Error";
-                MessageBox.Show(msg, msg2, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Invalid input is replaced by a fixed default rather than kept, so the field
                 // always leaves holding a valid address.
                 txtIP.Text = "192.168.255.1";
@@ -699,8 +697,7 @@ namespace I_2533CS_FD_Utility
             if (!IsValidIPAddress(txtGateway.Text))
             {
                 string msg = string.Format("Invalid gateway address");
-                string msg2 = "Error";
-                MessageBox.Show(msg, msg2, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtGateway.Text = "192.168.0.254";
             }
         }
@@ -710,29 +707,19 @@ namespace I_2533CS_FD_Utility
             if (!IsValidSubnetMask(txtMask.Text))
             {
                 string msg = string.Format("Invalid subnet mask address");
-                string msg2 = "Error";
-                MessageBox.Show(msg, msg2, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtMask.Text = "255.255.0.0";
             }
         }
 
         private void txtMAC_Leave(object sender, EventArgs e)
         {
-            Regex rex;
-            string strPattern;
-            bool flag;
-            string strInputMAC = txtMAC.Text;
-
             // The pattern allows exactly six hex pairs separated by '-', for example
             // "00-0D-E0-12-34-56". Colons are rejected.
-            strPattern = MACPattern;
-            rex = new Regex(strPattern);
-            flag = rex.IsMatch(strInputMAC);
-            if (flag == false)
+            if (!Regex.IsMatch(txtMAC.Text, MACPattern))
             {
                 string msg = string.Format("Invalid MAC address");
-                string msg2 = "Error";
-                MessageBox.Show(msg, msg2, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtMAC.Text = strDefaultMAC;
             }
         }
@@ -770,8 +757,7 @@ namespace I_2533CS_FD_Utility
             if (!UInt32.TryParse(txtRemotePort.Text, out v) || (v < 1) || (v > 65535))
             {
                 string msg = string.Format("Invalid Remote Port number");
-                string msg2 = "Error";
-                MessageBox.Show(msg, msg2, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtRemotePort.Text = "10001";
             }
         }
@@ -782,8 +768,7 @@ namespace I_2533CS_FD_Utility
             if (!UInt32.TryParse(txtCommPort.Text, out v) || (v < 1) || (v > 65535))
             {
                 string msg = string.Format("Invalid command port number");
-                string msg2 = "Error";
-                MessageBox.Show(msg, msg2, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtCommPort.Text = "10001";
             }
         }
@@ -794,8 +779,7 @@ namespace I_2533CS_FD_Utility
             if (!UInt32.TryParse(txtCommTimeout.Text, out v) || (v < 1) || (v > 65535))
             {
                 string msg = string.Format("Invalid command timeout value");
-                string msg2 = "Error";
-                MessageBox.Show(msg, msg2, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtCommTimeout.Text = "180";
             }
         }
@@ -808,8 +792,7 @@ namespace I_2533CS_FD_Utility
             if (!UInt32.TryParse(txtTxInterval.Text, out v) || (v > 65535))
             {
                 string msg = string.Format("Invalid transmission interval value");
-                string msg2 = "Error";
-                MessageBox.Show(msg, msg2, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtTxInterval.Text = "10";
             }
         }

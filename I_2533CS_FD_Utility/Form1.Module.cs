@@ -101,8 +101,7 @@ namespace I_2533CS_FD_Utility
                     else
                     {
                         string FailedRes = string.Format("Fail to get firmware version.[CANFD_GetFwVer, iRet=0x{0:X}]", iRet);
-                        string ErrorMessage = "Error";
-                        MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         IsConnectOK = false;
                     }
 
@@ -136,8 +135,7 @@ namespace I_2533CS_FD_Utility
                         else
                         {
                             string FailedRes = string.Format("Fail to get operation mode.[CANFD_GetCANOPMode, iRet=0x{0:X}]", iRet);
-                            string ErrorMessage = "Error";
-                            MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             IsConnectOK = false;
                         }
                     }
@@ -160,8 +158,7 @@ namespace I_2533CS_FD_Utility
                         else
                         {
                             string FailedRes = string.Format("Fail to get A/D baudrate.[CANFD_GetCANADBaudRate, iRet=0x{0:X}]", iRet);
-                            string ErrorMessage = "Error";
-                            MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             IsConnectOK = false;
                         }
                     }
@@ -223,8 +220,7 @@ namespace I_2533CS_FD_Utility
                         else
                         {
                             string FailedRes = string.Format("Fail to get dip switch value.[CANFD_GetDipSwStatus, iRet=0x{0:X}]", iRet);
-                            string ErrorMessage = "Error";
-                            MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             IsConnectOK = false;
                         }
                     }
@@ -257,8 +253,7 @@ namespace I_2533CS_FD_Utility
                         else
                         {
                             string FailedRes = string.Format("Fail to get CAN global settings.[CANFD_GetCANGlobalFilter, iRet=0x{0:X}]", iRet);
-                            string ErrorMessage = "Error";
-                            MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             IsConnectOK = false;
                         }
                     }
@@ -314,8 +309,7 @@ namespace I_2533CS_FD_Utility
                         else
                         {
                             string FailedRes = string.Format("Fail to get ETH application mode & flags.[CANFD_GetETHAppMode, iRet=0x{0:X}]", iRet);
-                            string ErrorMessage = "Error";
-                            MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             IsConnectOK = false;
                         }
 
@@ -353,8 +347,7 @@ namespace I_2533CS_FD_Utility
                         else
                         {
                             string FailedRes = string.Format("Fail to get ETH IP, Gateway, Mask.[CANFD_GetETHIPGWMask, iRet=0x{0:X}]", iRet);
-                            string ErrorMessage = "Error";
-                            MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             IsConnectOK = false;
                         }
 
@@ -378,8 +371,7 @@ namespace I_2533CS_FD_Utility
                         else
                         {
                             string FailedRes = string.Format("Fail to get ETH MAC address.[CANFD_GetETHMAC, iRet=0x{0:X}]", iRet);
-                            string ErrorMessage = "Error";
-                            MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             IsConnectOK = false;
                         }
 
@@ -391,8 +383,7 @@ namespace I_2533CS_FD_Utility
                         else
                         {
                             string FailedRes = string.Format("Fail to get ETH Alias Name.[CANFD_GetETHAliasName, iRet=0x{0:X}]", iRet);
-                            string ErrorMessage = "Error";
-                            MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             IsConnectOK = false;
                         }
 
@@ -412,8 +403,7 @@ namespace I_2533CS_FD_Utility
                         else
                         {
                             string FailedRes = string.Format("Fail to get ETH Remote IP and port.[CANFD_GetETHRIPPort, iRet=0x{0:X}]", iRet);
-                            string ErrorMessage = "Error";
-                            MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             IsConnectOK = false;
                         }
 
@@ -425,8 +415,7 @@ namespace I_2533CS_FD_Utility
                         else
                         {
                             string FailedRes = string.Format("Fail to get ETH local port.[CANFD_GetETHLocalPort, iRet=0x{0:X}]", iRet);
-                            string ErrorMessage = "Error";
-                            MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             IsConnectOK = false;
                         }
 
@@ -438,8 +427,7 @@ namespace I_2533CS_FD_Utility
                         else
                         {
                             string FailedRes = string.Format("Fail to get ETH command timeout value.[CANFD_GetETHCmdTimeout, iRet=0x{0:X}]", iRet);
-                            string ErrorMessage = "Error";
-                            MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             IsConnectOK = false;
                         }
 
@@ -451,8 +439,7 @@ namespace I_2533CS_FD_Utility
                         else
                         {
                             string FailedRes = string.Format("Fail to get ETH command tx interval.[CANFD_GetETHCmdTxPeriod, iRet=0x{0:X}]", iRet);
-                            string ErrorMessage = "Error";
-                            MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             IsConnectOK = false;
                         }
                     }
@@ -460,8 +447,7 @@ namespace I_2533CS_FD_Utility
                 else
                 {
                     string FailedRes = string.Format("Fail to open device.[CANFD_OpenDevice, iRet=0x{0:X}]", iRet);
-                    string ErrorMessage = "Error";
-                    MessageBox.Show(FailedRes, ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(FailedRes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }               
 
                 // Unlocks the UI only after a complete read. After any failure the tabs stay
@@ -632,8 +618,7 @@ namespace I_2533CS_FD_Utility
                 if (iRet != I2533CSFD.SUCCESS)
                 {
                     string strTemp = string.Format("Set CAN Port1 operation mode and non-iso mode error. [CANFD_SetCANOPMode, iRet=0x{0:X}].", iRet);
-                    string strCaption = "Error";
-                    MessageBox.Show(strTemp, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(strTemp, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     CAN_OP_SET = false;
                 }
             }
@@ -666,16 +651,14 @@ namespace I_2533CS_FD_Utility
                     if (iRet != I2533CSFD.SUCCESS)
                     {
                         string strTemp = string.Format("Set CAN Port1 baudrate error. [CANFD_SetCANADBaudRate, iRet=0x{0:X}].", iRet);
-                        string strCaption = "Error";
-                        MessageBox.Show(strTemp, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(strTemp, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         CAN_OP_SET = false;
                     }
                 }
                 else
                 {
                     string strTemp = string.Format("Port1 arbitration or data phase baudrate error.");
-                    string strCaption = "Error";
-                    MessageBox.Show(strTemp, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(strTemp, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     CAN_OP_SET = false;
                 }                    
             }            

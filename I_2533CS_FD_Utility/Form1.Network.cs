@@ -48,8 +48,7 @@ namespace I_2533CS_FD_Utility
                     !UInt16.TryParse(txtCommTimeout.Text, out u16Value) || !UInt16.TryParse(txtTxInterval.Text, out u16Value))
                 {
                     String iErrMsg = String.Format("Invalid network parameter. Nothing has been set to the module.");
-                    String iCaption = "Error";
-                    MessageBox.Show(iErrMsg, iCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     bOK = false;
                 }
             }
@@ -102,8 +101,7 @@ namespace I_2533CS_FD_Utility
                 if (iRet != 0)
                 {
                     String iErrMsg = String.Format("Set ETH appmode & appflags error. [CANFD_SetETHAppMode, iRet=0x{0:X}].", iRet);
-                    String iCaption = "Error";
-                    MessageBox.Show(iErrMsg, iCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     bOK = false;
                 }
             }
@@ -130,8 +128,7 @@ namespace I_2533CS_FD_Utility
                 if (iRet != 0)
                 {
                     String iErrMsg = String.Format("Set ETH IP/GW/Mask error. [CANFD_SetETHIPGWMask, iRet=0x{0:X}].", iRet);
-                    String iCaption = "Error";
-                    MessageBox.Show(iErrMsg, iCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     bOK = false;
                 }
             }
@@ -156,8 +153,7 @@ namespace I_2533CS_FD_Utility
                 if (iRet != 0)
                 {
                     String iErrMsg = String.Format("Set ETH MAC address error. [CANFD_SetETHMAC, iRet=0x{0:X}].", iRet);
-                    String iCaption = "Error";
-                    MessageBox.Show(iErrMsg, iCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     bOK = false;
                 }
             }
@@ -175,8 +171,7 @@ namespace I_2533CS_FD_Utility
                 if (iRet != 0)
                 {
                     String iErrMsg = String.Format("Set ETH alias name error. [CANFD_SetETHAliasName, iRet=0x{0:X}].", iRet);
-                    String iCaption = "Error";
-                    MessageBox.Show(iErrMsg, iCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     bOK = false;
                 }
             }
@@ -198,8 +193,7 @@ namespace I_2533CS_FD_Utility
                 if (iRet != 0)
                 {
                     String iErrMsg = String.Format("Set ETH Remote device IP/Port error. [CANFD_SetETHRIPPort, iRet=0x{0:X}].", iRet);
-                    String iCaption = "Error";
-                    MessageBox.Show(iErrMsg, iCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     bOK = false;
                 }
             }
@@ -219,8 +213,7 @@ namespace I_2533CS_FD_Utility
                 if (iRet != 0)
                 {
                     String iErrMsg = String.Format("Set ETH local port error. [CANFD_SetETHLocalPort, iRet=0x{0:X}].", iRet);
-                    String iCaption = "Error";
-                    MessageBox.Show(iErrMsg, iCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     bOK = false;
                 }
             }
@@ -240,8 +233,7 @@ namespace I_2533CS_FD_Utility
                 if (iRet != 0)
                 {
                     String iErrMsg = String.Format("Set ETH command timeout error. [CANFD_SetETHCmdTimeout, iRet=0x{0:X}].", iRet);
-                    String iCaption = "Error";
-                    MessageBox.Show(iErrMsg, iCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     bOK = false;
                 }
             }
@@ -260,8 +252,7 @@ namespace I_2533CS_FD_Utility
                 if (iRet != 0)
                 {
                     String iErrMsg = String.Format("Set ETH command tx period error. [CANFD_SetETHCmdTxPeriod, iRet=0x{0:X}].", iRet);
-                    String iCaption = "Error";
-                    MessageBox.Show(iErrMsg, iCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     bOK = false;
                 }
             }
@@ -270,8 +261,7 @@ namespace I_2533CS_FD_Utility
             if (bOK == true)
             {
                 String iErrMsg = String.Format("All parameters have been set to the module.");
-                String iCaption = "OK";
-                MessageBox.Show(iErrMsg, iCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(iErrMsg, "OK", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             // 启用更改按钮
@@ -302,8 +292,7 @@ namespace I_2533CS_FD_Utility
                     if (iRet != 0)
                     {
                         String iErrMsg = String.Format("Restore default timeout error. [CANFD_SetDefaultParameter, iRet=0x{0:X}].", iRet);
-                        String iCaption = "Error";
-                        MessageBox.Show(iErrMsg, iCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         bOK = false;
                     }
                 }
@@ -313,8 +302,7 @@ namespace I_2533CS_FD_Utility
                     // The defaults are written now but the module applies them only after a
                     // reboot.
                     String iErrMsg = String.Format("Already restore all parameters to default value.\nAll parameters will take effect after reboot.");
-                    String iCaption = "OK";
-                    MessageBox.Show(iErrMsg, iCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(iErrMsg, "OK", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
 

@@ -225,8 +225,7 @@ namespace I_2533CS_FD_Utility
         {
             if (byteArray == null || byteArray.Length == 0)
                 return string.Empty;
-            string str = System.Text.Encoding.ASCII.GetString(byteArray);
-            return str;
+            return System.Text.Encoding.ASCII.GetString(byteArray);
         }
 
         public string AssemblyVersion
@@ -282,12 +281,12 @@ namespace I_2533CS_FD_Utility
                     // An absent name or language element makes the indexer return null and throw;
                     // the empty catch then stops the loop, so earlier controls keep their new text
                     // and later ones keep their old text.
-                    ctlObj[i].Text = xmlDoc.DocumentElement[ctlObj[i].Name.ToString()][strLanguage].InnerText;
+                    ctlObj[i].Text = xmlDoc.DocumentElement[ctlObj[i].Name][strLanguage].InnerText;
                 }
 
                 for (int i = 0; i < strip.Length; i++)
                 {
-                    strip[i].Text = xmlDoc.DocumentElement[strip[i].Name.ToString()][strLanguage].InnerText;
+                    strip[i].Text = xmlDoc.DocumentElement[strip[i].Name][strLanguage].InnerText;
                 }
             }
             catch (Exception)
@@ -305,7 +304,7 @@ namespace I_2533CS_FD_Utility
             xmlDoc.XmlResolver = null;
             System.Xml.XmlElement element = null;
             string strXMLPath = App.app.Path + "Language.xml";
-            xmlDoc.Load((string)strXMLPath);
+            xmlDoc.Load(strXMLPath);
             element = (System.Xml.XmlElement)xmlDoc.DocumentElement.SelectSingleNode("/Language");
             element.GetElementsByTagName("Language_Init").Item(0).InnerText = strLanguage;
             xmlDoc.Save(strXMLPath);
@@ -635,7 +634,7 @@ namespace I_2533CS_FD_Utility
         {
             // Stores the combo index as the current device; the combo index of -1 for "no
             // selection" passes through unchanged.
-            SelectedDevice = ((short)this.cboModuleName.SelectedIndex);
+            SelectedDevice = (short)this.cboModuleName.SelectedIndex;
         }
 
 
@@ -649,7 +648,7 @@ namespace I_2533CS_FD_Utility
 
             btnRefresh.Enabled = false;
             // Get CANFD Device Count
-            SelectedDevice = (-1);
+            SelectedDevice = -1;
             // A non-zero scan result is only recorded in OutputStr; listing still goes ahead with
             // whatever the driver returns.
             ret = I2533CSFD_Net.I2533CSFD.CANFD_ScanDevice();
@@ -667,8 +666,7 @@ namespace I_2533CS_FD_Utility
                     case I_2533_CS_FD:
                         // Board ID is printed in upper-case hex, so a BID of 0x1A2B shows as
                         // "I-2533CS-FD (1A2B)".
-                        string _temp = string.Format("I-2533CS-FD ({0:X})", CANFD_BID[i]);
-                        this.cboModuleName.Items.Add((object)_temp);
+                        this.cboModuleName.Items.Add(string.Format("I-2533CS-FD ({0:X})", CANFD_BID[i]));
                         break;
 
                     default:
@@ -679,7 +677,7 @@ namespace I_2533CS_FD_Utility
             {
                 // Selecting the first entry fills the combo so that the user can connect straight
                 // away.
-                this.cboModuleName.SelectedIndex = (0);
+                this.cboModuleName.SelectedIndex = 0;
                 btnConnect.Enabled = true;
             }
             else
