@@ -21,9 +21,9 @@ namespace I_2533CS_FD_Utility
 
             // The extended list holds at most 64 entries, the same size as the arrays sent to the
             // device.
-            if (CAN1EXTDGV_RowNo >= 64)
+            if (CAN1EXTDGV_RowNo >= DGVListEXTSuppMaxRowCount)
             {
-                MessageBox.Show(String.Format("Maximum support {0} CAN extended IDs.", 64), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(String.Format("Maximum support {0} CAN extended IDs.", DGVListEXTSuppMaxRowCount), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
@@ -130,22 +130,22 @@ namespace I_2533CS_FD_Utility
             // only if it succeeds.
             iRet = I2533CSFD.CANFD_GetCANGlobalFilter(CANFD_DEVID, 1, out CAN1RejectRFS, out CAN1RejectRFE, out CAN1STDFIDListSize, out CAN1EXTFIDListSize);
 
-            if (iRet == 0)
+            if (iRet == I2533CSFD.SUCCESS)
             {
                 if (tabctlCANIDlist_P1.SelectedTab == tabctlCANIDlist_P1.TabPages["tabPageSTD_P1"])
                 {
-                    ushort[] stdCANIDStart = new ushort[128];
-                    ushort[] stdCANIDStop = new ushort[128];
+                    ushort[] stdCANIDStart = new ushort[DGVListSTDSuppMaxRowCount];
+                    ushort[] stdCANIDStop = new ushort[DGVListSTDSuppMaxRowCount];
 
                     iRet = I2533CSFD.CANFD_GetCANSTDIDFilter(CANFD_DEVID, 1, stdCANIDStart, stdCANIDStop);
 
-                    if (iRet == 0)
+                    if (iRet == I2533CSFD.SUCCESS)
                     {
                         dgvSTDCANID_P1.Rows.Clear();
                         DataTable_CAN1STDDGV.Rows.Clear();
                         // Every slot is reset, not just the used ones, so no stale entries remain
                         // past the new count.
-                        for (i = 0; i < 128; i++)
+                        for (i = 0; i < DGVListSTDSuppMaxRowCount; i++)
                             CAN1STDFrame[i] = new CANFilterListFrame();
 
                         CAN1STDDGV_RowNo = 0;
@@ -153,7 +153,7 @@ namespace I_2533CS_FD_Utility
 
                         // The device reports its own list size. This clamps it to 128 so the loop
                         // never reads past the arrays filled by the call above.
-                        ushort fidSize = (CAN1STDFIDListSize <= 128) ? CAN1STDFIDListSize : (ushort)128;
+                        ushort fidSize = (CAN1STDFIDListSize <= DGVListSTDSuppMaxRowCount) ? CAN1STDFIDListSize : DGVListSTDSuppMaxRowCount;
 
                         for (i = 0; i < fidSize; i++)
                         {
@@ -162,8 +162,8 @@ namespace I_2533CS_FD_Utility
                             // Only the low 11 bits are shown, as three hex digits. The raw value
                             // is still stored unmasked in CANID_Start and CANID_End. Example:
                             // 0x7FF shows as "7FF", 0x12 shows as "012".
-                            CAN1STDFrame[i].str_canid_start = Convert.ToString(stdCANIDStart[i] & 0x7FF, 16).ToUpper().PadLeft(3, '0');
-                            CAN1STDFrame[i].str_canid_end = Convert.ToString(stdCANIDStop[i] & 0x7FF, 16).ToUpper().PadLeft(3, '0');
+                            CAN1STDFrame[i].str_canid_start = Convert.ToString(stdCANIDStart[i] & (uint)I2533CSFD.SID.MAX, 16).ToUpper().PadLeft(3, '0');
+                            CAN1STDFrame[i].str_canid_end = Convert.ToString(stdCANIDStop[i] & (uint)I2533CSFD.SID.MAX, 16).ToUpper().PadLeft(3, '0');
 
                             DataTable_CAN1STDDGV.Rows.Add(new object[] { CAN1STDFrame[i].str_canid_start, CAN1STDFrame[i].str_canid_end, CAN1STDFrame[i].CANID_Start, CAN1STDFrame[i].CANID_End });
                             dgvSTDCANID_P1.Rows.Add(new object[] { i, CAN1STDFrame[i].str_canid_start, CAN1STDFrame[i].str_canid_end });
@@ -178,23 +178,23 @@ namespace I_2533CS_FD_Utility
                 }
                 else if (tabctlCANIDlist_P1.SelectedTab == tabctlCANIDlist_P1.TabPages["tabPageEXT_P1"])
                 {
-                    uint[] extCANIDStart = new uint[64];
-                    uint[] extCANIDStop = new uint[64];
+                    uint[] extCANIDStart = new uint[DGVListEXTSuppMaxRowCount];
+                    uint[] extCANIDStop = new uint[DGVListEXTSuppMaxRowCount];
 
                     iRet = I2533CSFD.CANFD_GetCANEXTIDFilter(CANFD_DEVID, 1, extCANIDStart, extCANIDStop);
 
-                    if (iRet == 0)
+                    if (iRet == I2533CSFD.SUCCESS)
                     {
                         dgvEXTCANID_P1.Rows.Clear();
                         DataTable_CAN1EXTDGV.Rows.Clear();
-                        for (i = 0; i < 64; i++)
+                        for (i = 0; i < DGVListEXTSuppMaxRowCount; i++)
                             CAN1EXTFrame[i] = new CANFilterListFrame();
 
                         CAN1EXTDGV_RowNo = 0;
                         CAN1EXTDGV_SelectedRowNo = -1;
 
                         // Same clamp for the extended list, which has 64 slots.
-                        ushort fidSize = (CAN1EXTFIDListSize <= 64) ? CAN1EXTFIDListSize : (ushort)64;
+                        ushort fidSize = (CAN1EXTFIDListSize <= DGVListEXTSuppMaxRowCount) ? CAN1EXTFIDListSize : DGVListEXTSuppMaxRowCount;
 
                         for (i = 0; i < fidSize; i++)
                         {
@@ -202,8 +202,8 @@ namespace I_2533CS_FD_Utility
                             CAN1EXTFrame[i].CANID_End = extCANIDStop[i];
                             // Only the low 29 bits are shown, as eight hex digits. Example: 0x1ABC
                             // shows as "00001ABC".
-                            CAN1EXTFrame[i].str_canid_start = Convert.ToString(extCANIDStart[i] & 0x1FFFFFFFu, 16).ToUpper().PadLeft(8, '0');
-                            CAN1EXTFrame[i].str_canid_end = Convert.ToString(extCANIDStop[i] & 0x1FFFFFFFu, 16).ToUpper().PadLeft(8, '0');
+                            CAN1EXTFrame[i].str_canid_start = Convert.ToString(extCANIDStart[i] & (uint)I2533CSFD.EID.MAX, 16).ToUpper().PadLeft(8, '0');
+                            CAN1EXTFrame[i].str_canid_end = Convert.ToString(extCANIDStop[i] & (uint)I2533CSFD.EID.MAX, 16).ToUpper().PadLeft(8, '0');
 
                             DataTable_CAN1EXTDGV.Rows.Add(new object[] { CAN1EXTFrame[i].str_canid_start, CAN1EXTFrame[i].str_canid_end, CAN1EXTFrame[i].CANID_Start, CAN1EXTFrame[i].CANID_End });
                             dgvEXTCANID_P1.Rows.Add(new object[] { i, CAN1EXTFrame[i].str_canid_start, CAN1EXTFrame[i].str_canid_end });
@@ -235,8 +235,8 @@ namespace I_2533CS_FD_Utility
 
             if (tabctlCANIDlist_P1.SelectedTab == tabctlCANIDlist_P1.TabPages["tabPageSTD_P1"])
             {
-                ushort[] stdStartCANID = new ushort[128];
-                ushort[] stdStopCANID = new ushort[128];
+                ushort[] stdStartCANID = new ushort[DGVListSTDSuppMaxRowCount];
+                ushort[] stdStopCANID = new ushort[DGVListSTDSuppMaxRowCount];
 
                 fidSize = (ushort)CAN1STDDGV_RowNo;
                 for (i = 0; i < fidSize; i++)
@@ -249,15 +249,15 @@ namespace I_2533CS_FD_Utility
 
                 iRet = I2533CSFD.CANFD_SetCANSTDIDFilter(CANFD_DEVID, 1, fidSize, stdStartCANID, stdStopCANID);
 
-                if (iRet != 0)
+                if (iRet != I2533CSFD.SUCCESS)
                 {
                     MessageBox.Show(String.Format("Set CAN standard IDs error, iRet = {0}", iRet), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else if (tabctlCANIDlist_P1.SelectedTab == tabctlCANIDlist_P1.TabPages["tabPageEXT_P1"])
             {
-                uint[] extStartCANID = new uint[64];
-                uint[] extStopCANID = new uint[64];
+                uint[] extStartCANID = new uint[DGVListEXTSuppMaxRowCount];
+                uint[] extStopCANID = new uint[DGVListEXTSuppMaxRowCount];
 
                 fidSize = (ushort)CAN1EXTDGV_RowNo;
                 for (i = 0; i < fidSize; i++)
@@ -268,7 +268,7 @@ namespace I_2533CS_FD_Utility
 
                 iRet = I2533CSFD.CANFD_SetCANEXTIDFilter(CANFD_DEVID, 1, fidSize, extStartCANID, extStopCANID);
 
-                if (iRet != 0)
+                if (iRet != I2533CSFD.SUCCESS)
                 {
                     MessageBox.Show(String.Format("Set CAN extended IDs error, iRet = {0}", iRet), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -283,7 +283,7 @@ namespace I_2533CS_FD_Utility
             {
                 dgvSTDCANID_P1.Rows.Clear();
                 DataTable_CAN1STDDGV.Rows.Clear();
-                for (i = 0; i < 128; i++)
+                for (i = 0; i < DGVListSTDSuppMaxRowCount; i++)
                     CAN1STDFrame[i] = new CANFilterListFrame();
 
                 CAN1STDDGV_RowNo = 0;
@@ -293,7 +293,7 @@ namespace I_2533CS_FD_Utility
             {
                 dgvEXTCANID_P1.Rows.Clear();
                 DataTable_CAN1EXTDGV.Rows.Clear();
-                for (i = 0; i < 64; i++)
+                for (i = 0; i < DGVListEXTSuppMaxRowCount; i++)
                     CAN1EXTFrame[i] = new CANFilterListFrame();
 
                 CAN1EXTDGV_RowNo = 0;
@@ -422,7 +422,7 @@ namespace I_2533CS_FD_Utility
                         // rejected file leaves both lists as they were.
                         dgvSTDCANID_P1.Rows.Clear();
                         DataTable_CAN1STDDGV.Rows.Clear();
-                        for (int i = 0; i < 128; i++)
+                        for (int i = 0; i < DGVListSTDSuppMaxRowCount; i++)
                             CAN1STDFrame[i] = new CANFilterListFrame();
 
                         CAN1STDDGV_RowNo = 0;
@@ -452,8 +452,8 @@ namespace I_2533CS_FD_Utility
                                 // save handler, not as hex.
                                 CAN1STDFrame[i].CANID_Start = Convert.ToUInt32(stdStr1);
                                 CAN1STDFrame[i].CANID_End = Convert.ToUInt32(stdStr2);
-                                CAN1STDFrame[i].str_canid_start = Convert.ToString((CAN1STDFrame[i].CANID_Start & 0x7FFu), 16).ToUpper().PadLeft(3, '0');
-                                CAN1STDFrame[i].str_canid_end = Convert.ToString((CAN1STDFrame[i].CANID_End & 0x7FFu), 16).ToUpper().PadLeft(3, '0');
+                                CAN1STDFrame[i].str_canid_start = Convert.ToString((CAN1STDFrame[i].CANID_Start & (uint)I2533CSFD.SID.MAX), 16).ToUpper().PadLeft(3, '0');
+                                CAN1STDFrame[i].str_canid_end = Convert.ToString((CAN1STDFrame[i].CANID_End & (uint)I2533CSFD.SID.MAX), 16).ToUpper().PadLeft(3, '0');
 
                                 DataTable_CAN1STDDGV.Rows.Add(new object[] { CAN1STDFrame[i].str_canid_start, CAN1STDFrame[i].str_canid_end, CAN1STDFrame[i].CANID_Start, CAN1STDFrame[i].CANID_End });
                                 dgvSTDCANID_P1.Rows.Add(new object[] { i, CAN1STDFrame[i].str_canid_start, CAN1STDFrame[i].str_canid_end });
@@ -465,7 +465,7 @@ namespace I_2533CS_FD_Utility
 
                         dgvEXTCANID_P1.Rows.Clear();
                         DataTable_CAN1EXTDGV.Rows.Clear();
-                        for (int i = 0; i < 64; i++)
+                        for (int i = 0; i < DGVListEXTSuppMaxRowCount; i++)
                             CAN1EXTFrame[i] = new CANFilterListFrame();
 
                         CAN1EXTDGV_RowNo = 0;
@@ -489,8 +489,8 @@ namespace I_2533CS_FD_Utility
                             {
                                 CAN1EXTFrame[i].CANID_Start = Convert.ToUInt32(extStr1);
                                 CAN1EXTFrame[i].CANID_End = Convert.ToUInt32(extStr2);
-                                CAN1EXTFrame[i].str_canid_start = Convert.ToString((CAN1EXTFrame[i].CANID_Start & 0x1FFFFFFFu), 16).ToUpper().PadLeft(8, '0');
-                                CAN1EXTFrame[i].str_canid_end = Convert.ToString((CAN1EXTFrame[i].CANID_End & 0x1FFFFFFFu), 16).ToUpper().PadLeft(8, '0');
+                                CAN1EXTFrame[i].str_canid_start = Convert.ToString((CAN1EXTFrame[i].CANID_Start & (uint)I2533CSFD.EID.MAX), 16).ToUpper().PadLeft(8, '0');
+                                CAN1EXTFrame[i].str_canid_end = Convert.ToString((CAN1EXTFrame[i].CANID_End & (uint)I2533CSFD.EID.MAX), 16).ToUpper().PadLeft(8, '0');
 
                                 DataTable_CAN1EXTDGV.Rows.Add(new object[] { CAN1EXTFrame[i].str_canid_start, CAN1EXTFrame[i].str_canid_end, CAN1EXTFrame[i].CANID_Start, CAN1EXTFrame[i].CANID_End });
                                 dgvEXTCANID_P1.Rows.Add(new object[] { i, CAN1EXTFrame[i].str_canid_start, CAN1EXTFrame[i].str_canid_end });
@@ -645,7 +645,7 @@ namespace I_2533CS_FD_Utility
         {
             int iRet = I2533CSFD.CANFD_SetCANReInitialize(CANFD_DEVID, 1);
 
-            if (iRet != 0)
+            if (iRet != I2533CSFD.SUCCESS)
             {
                 string msg = string.Format("Re-Initialize CAN1 error. iRet=0x{0:X}", iRet);
                 MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -266,9 +266,9 @@ namespace I_2533CS_FD_Utility
                         iRet = I2533CSFD.CANFD_GetETHAppMode(CANFD_DEVID, out AppMode, out ETHFlags);
                         if (iRet == I2533CSFD.SUCCESS)
                         {
-                            // The masked flag is compared with 0x01, so combo index 0 means the
-                            // static-IP bit is set and index 1 means it is clear.
-                            if ((ETHFlags & I2533CSFD.ETH_FLAG_STAIP) == 0x01)
+                            // Combo index 0 means the static-IP bit is set and index 1 means it
+                            // is clear.
+                            if ((ETHFlags & I2533CSFD.ETH_FLAG_STAIP) == I2533CSFD.ETH_FLAG_STAIP)
                             {
                                 cboAddressType.SelectedIndex = 0;
                             }
@@ -277,9 +277,8 @@ namespace I_2533CS_FD_Utility
                                 cboAddressType.SelectedIndex = 1;
                             }
 
-                            // Index 1 when the search flag (compared with 0x10) is set, index 0
-                            // when it is clear.
-                            if ((ETHFlags & I2533CSFD.ETH_FLAG_SRDEVICE) == 0x10)
+                            // Index 1 when the search flag is set, index 0 when it is clear.
+                            if ((ETHFlags & I2533CSFD.ETH_FLAG_SRDEVICE) == I2533CSFD.ETH_FLAG_SRDEVICE)
                             {
                                 cboUDPSearch.SelectedIndex = 1;
                             }
@@ -695,7 +694,7 @@ namespace I_2533CS_FD_Utility
             }
 
             iRet = I2533CSFD.CANFD_SetCANGlobalFilter(CANFD_DEVID, 1, CAN1RejectRFS, CAN1RejectRFE);
-            if (iRet != 0)
+            if (iRet != I2533CSFD.SUCCESS)
             {
                 MessageBox.Show(string.Format("CANFD_SetCANGolbalFilter Port1 error, iRet=0x{0:X}", iRet), "Info.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

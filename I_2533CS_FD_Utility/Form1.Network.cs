@@ -63,18 +63,18 @@ namespace I_2533CS_FD_Utility
                 switch (this.cboCommMethod.SelectedIndex)
                 {
                     case 0:
-                        u16EthCommMode = 0;     // UDP单播
+                        u16EthCommMode = (UInt16)I2533CSFD.CANFD_APP_MODE.APCI_UDP;
                         break;
                     case 1:
-                        u16EthCommMode = 1;     // UDP多播
+                        u16EthCommMode = (UInt16)I2533CSFD.CANFD_APP_MODE.TCP_SERVER;
                         break;
                     case 2:
-                        u16EthCommMode = 2;     // TCP client
+                        u16EthCommMode = (UInt16)I2533CSFD.CANFD_APP_MODE.TCP_CLIENT;
                         break;
                     // An unselected box (index -1) or any new entry falls back to UDP unicast
                     // rather than failing.
                     default:
-                        u16EthCommMode = 0;     // UDP单播
+                        u16EthCommMode = (UInt16)I2533CSFD.CANFD_APP_MODE.APCI_UDP;
                         break;
                 }
 
@@ -83,7 +83,7 @@ namespace I_2533CS_FD_Utility
                 {
                     // Bit0 is set only for the first address type, so the MAC then follows the IP
                     // address; any other choice leaves it clear and the MAC set below is kept.
-                    u16EthAppFlags |= 0x01;
+                    u16EthAppFlags |= I2533CSFD.ETH_FLAG_STAIP;
                 }
 
                 /* Bit4 {0 - 仅接受搜索模块指令; 1 - 本地设备连接上报和搜索模块指令} */
@@ -91,14 +91,14 @@ namespace I_2533CS_FD_Utility
                 {
                     // Bit4 adds connection reporting to search replies; other search choices leave
                     // it clear so the module only answers search commands.
-                    u16EthAppFlags |= 0x10;
+                    u16EthAppFlags |= I2533CSFD.ETH_FLAG_SRDEVICE;
                 }
 
                 // Each step runs only while every earlier step succeeded, so after the first
                 // failure the module keeps the values already written and nothing later is sent.
                 iRet = I2533CSFD.CANFD_SetETHAppMode(CANFD_DEVID, u16EthCommMode, u16EthAppFlags);
 
-                if (iRet != 0)
+                if (iRet != I2533CSFD.SUCCESS)
                 {
                     String iErrMsg = String.Format("Set ETH appmode & appflags error. [CANFD_SetETHAppMode, iRet=0x{0:X}].", iRet);
                     MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -125,7 +125,7 @@ namespace I_2533CS_FD_Utility
 
                 iRet = I2533CSFD.CANFD_SetETHIPGWMask(CANFD_DEVID, u32EthIP, u32EthGW, u32EthMask);
 
-                if (iRet != 0)
+                if (iRet != I2533CSFD.SUCCESS)
                 {
                     String iErrMsg = String.Format("Set ETH IP/GW/Mask error. [CANFD_SetETHIPGWMask, iRet=0x{0:X}].", iRet);
                     MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -150,7 +150,7 @@ namespace I_2533CS_FD_Utility
 
                 iRet = I2533CSFD.CANFD_SetETHMAC(CANFD_DEVID, u32EthMacH, u32EthMacL);
 
-                if (iRet != 0)
+                if (iRet != I2533CSFD.SUCCESS)
                 {
                     String iErrMsg = String.Format("Set ETH MAC address error. [CANFD_SetETHMAC, iRet=0x{0:X}].", iRet);
                     MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -168,7 +168,7 @@ namespace I_2533CS_FD_Utility
 
                 iRet = I2533CSFD.CANFD_SetETHAliasName(CANFD_DEVID, EthAliasName);
 
-                if (iRet != 0)
+                if (iRet != I2533CSFD.SUCCESS)
                 {
                     String iErrMsg = String.Format("Set ETH alias name error. [CANFD_SetETHAliasName, iRet=0x{0:X}].", iRet);
                     MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -190,7 +190,7 @@ namespace I_2533CS_FD_Utility
 
                 iRet = I2533CSFD.CANFD_SetETHRIPPort(CANFD_DEVID, u32EthRIP, u16EthRPort);
 
-                if (iRet != 0)
+                if (iRet != I2533CSFD.SUCCESS)
                 {
                     String iErrMsg = String.Format("Set ETH Remote device IP/Port error. [CANFD_SetETHRIPPort, iRet=0x{0:X}].", iRet);
                     MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -210,7 +210,7 @@ namespace I_2533CS_FD_Utility
 
                 iRet = I2533CSFD.CANFD_SetETHLocalPort(CANFD_DEVID, u16EthLPort);
 
-                if (iRet != 0)
+                if (iRet != I2533CSFD.SUCCESS)
                 {
                     String iErrMsg = String.Format("Set ETH local port error. [CANFD_SetETHLocalPort, iRet=0x{0:X}].", iRet);
                     MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -230,7 +230,7 @@ namespace I_2533CS_FD_Utility
 
                 iRet = I2533CSFD.CANFD_SetETHCmdTimeout(CANFD_DEVID, u16EthCmdTimeout);
 
-                if (iRet != 0)
+                if (iRet != I2533CSFD.SUCCESS)
                 {
                     String iErrMsg = String.Format("Set ETH command timeout error. [CANFD_SetETHCmdTimeout, iRet=0x{0:X}].", iRet);
                     MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -249,7 +249,7 @@ namespace I_2533CS_FD_Utility
 
                 iRet = I2533CSFD.CANFD_SetETHCmdTxPeriod(CANFD_DEVID, u16EthCmdInterval);
 
-                if (iRet != 0)
+                if (iRet != I2533CSFD.SUCCESS)
                 {
                     String iErrMsg = String.Format("Set ETH command tx period error. [CANFD_SetETHCmdTxPeriod, iRet=0x{0:X}].", iRet);
                     MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -289,7 +289,7 @@ namespace I_2533CS_FD_Utility
                 {
                      iRet = I2533CSFD.CANFD_SetDefaultParameter(CANFD_DEVID);
 
-                    if (iRet != 0)
+                    if (iRet != I2533CSFD.SUCCESS)
                     {
                         String iErrMsg = String.Format("Restore default timeout error. [CANFD_SetDefaultParameter, iRet=0x{0:X}].", iRet);
                         MessageBox.Show(iErrMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

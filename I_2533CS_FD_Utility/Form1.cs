@@ -30,7 +30,7 @@ namespace I_2533CS_FD_Utility
 
         /// <summary>
         /// Row limits for the filter grids: these sizes fix the length of CAN1STDFrame and
-        /// CAN1EXTFrame, and the initialize loops fill exactly 128 and 64 entries to match.
+        /// CAN1EXTFrame, and the initialize loops fill exactly that many entries to match.
         /// </summary>
         public const ushort DGVListSTDSuppMaxRowCount = 128;
         public const ushort DGVListEXTSuppMaxRowCount = 64;
@@ -362,7 +362,7 @@ namespace I_2533CS_FD_Utility
                         DataTable_CAN1STDDGV.Columns.Add("From CAN ID(dec)", typeof(UInt32));
                         DataTable_CAN1STDDGV.Columns.Add("To CAN ID(dec)", typeof(UInt32));
 
-                        for (int iInit = 0; iInit < 128; iInit++)
+                        for (int iInit = 0; iInit < DGVListSTDSuppMaxRowCount; iInit++)
                         {
                             CAN1STDFrame[iInit] = new CANFilterListFrame();
                         }
@@ -422,7 +422,7 @@ namespace I_2533CS_FD_Utility
                         DataTable_CAN1EXTDGV.Columns.Add("From CAN ID(dec)", typeof(uint));
                         DataTable_CAN1EXTDGV.Columns.Add("To CAN ID(dec)", typeof(uint));
 
-                        for (int iInit = 0; iInit < 64; iInit++)
+                        for (int iInit = 0; iInit < DGVListEXTSuppMaxRowCount; iInit++)
                         {
                             CAN1EXTFrame[iInit] = new CANFilterListFrame();
                         }
@@ -652,7 +652,7 @@ namespace I_2533CS_FD_Utility
             // A non-zero scan result is only recorded in OutputStr; listing still goes ahead with
             // whatever the driver returns.
             ret = I2533CSFD_Net.I2533CSFD.CANFD_ScanDevice();
-            if (ret != 0)
+            if (ret != I2533CSFD_Net.I2533CSFD.SUCCESS)
                 OutputStr = string.Format("CANFD_ScanDevice, Ret={0:X}", ret);
 
             // The fixed eight-entry arrays are passed for the driver to fill, and the return value
